@@ -23,7 +23,7 @@ namespace scroungerproject
         {
             float mag = f.magnitude();
             // Lengths at or below about 1e-5 return zero instead of dividing by a tiny value.
-            if (mag > 9.999999747378752E-06)
+            if (mag > 1E-05f)
                 return f / mag;
             else
                 return float2.zero;
